@@ -335,10 +335,12 @@ public class main_menu_1  : MonoBehaviour
 
 	public void privacy_btn()
 	{
+		Application.OpenURL(links.privacy_link);
 	}
 
 	public void fb_btn()
 	{
+		Application.OpenURL(links.fb_link);
 	}
 
 	void set_player_prefs()

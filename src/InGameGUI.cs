@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class InGameGUI : MonoBehaviour
+{
+	public enum mode { MainMenu, InGame }
+	public mode Mode;
+}
