@@ -1,4 +1,4 @@
-// The engine's part: builds the menu or the tutorial scene, starts its scripts, then runs one frame a typed line.
+// The engine's part: builds a scene, starts its scripts, runs a frame a typed line.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -97,10 +97,11 @@ public static class Program
 	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		bool set = words[0] == "set", get = words[0] == "get";
-		GameObject target = Named(words[set || get ? 1 : 0]);
+		string name = words[set || get ? 1 : 0];
+		GameObject target = Named(name);
 		if (target == null)
 		{
-			Console.WriteLine("no object named " + words[set || get ? 1 : 0]);
+			Console.WriteLine("no object named " + name);
 			return;
 		}
 		Component[] scripts = target.GetComponents(typeof(Component));

@@ -13,10 +13,7 @@ public class GunHanddle : MonoBehaviour
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 0));
 		RaycastHit hit;
 		if (Physics.Raycast(ray.origin, ray.direction, out hit, 2000, ~0))
-		{
 			hit.transform.gameObject.SetActive(false);
-			Debug.Log(hit.transform.gameObject.name + " is knocked out");
-		}
 	}
 
 	public void Zoom()

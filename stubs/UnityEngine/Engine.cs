@@ -66,8 +66,6 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
 		}
 
-		public static GameObject Find(string name) => scene.Find(g => g.active && g.name == name);
-
 		public static GameObject FindGameObjectWithTag(string tag) => scene.Find(g => g.active && g.tag == tag);
 	}
 
@@ -78,13 +76,10 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessage(methodName, value, options);
+		public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
+	public class Behaviour : Component { public bool enabled = true; }
 
 	public class MonoBehaviour : Behaviour { }
 
@@ -104,10 +99,7 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 position) => new Ray(transform.position, transform.forward);
 	}
 
-	public class Collider : Component
-	{
-		public Bounds bounds;
-	}
+	public class Collider : Component { public Bounds bounds; }
 
 	public static class Physics
 	{
@@ -142,13 +134,12 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero => new Vector3(0, 0, 0);
+		public static Vector3 zero => default;
 		public float this[int i] => i == 0 ? x : i == 1 ? y : z;
 		public Vector3 normalized => this * (1 / (float)Math.Sqrt(x * x + y * y + z * z));
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-		public override string ToString() => x + "," + y + "," + z;
 	}
 
 	public struct Bounds
@@ -169,8 +160,6 @@ namespace UnityEngine
 			{
 				float low = (center[i] - size[i] / 2 - ray.origin[i]) / ray.direction[i];
 				float high = (center[i] + size[i] / 2 - ray.origin[i]) / ray.direction[i];
-				if (float.IsNaN(low) || float.IsNaN(high))
-					continue;
 				near = Math.Max(near, Math.Min(low, high));
 				far = Math.Min(far, Math.Max(low, high));
 			}
@@ -203,17 +192,11 @@ namespace UnityEngine
 		public static ScreenOrientation orientation;
 	}
 
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-	}
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	public enum ScreenOrientation { Portrait, LandscapeLeft }
 
-	public static class Time
-	{
-		public static float deltaTime = 0.02f;
-	}
+	public static class Time { public static float deltaTime = 0.02f; }
 
 	public static class Debug
 	{
@@ -240,10 +223,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class CanvasGroup : Component
-	{
-		public float alpha = 1;
-	}
+	public class CanvasGroup : Component { public float alpha = 1; }
 
 	// Saved as key=value lines in a file in the working folder.
 	public static class PlayerPrefs
@@ -275,7 +255,7 @@ namespace UnityEngine
 		public RequireComponent(Type type) { }
 	}
 
-	public class Texture2D : Object { }
+	public class Texture2D { }
 
 	public class Sprite : Object { }
 
@@ -286,20 +266,11 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-	public class Slider : Component
-	{
-		public float value;
-	}
+	public class Slider : Component { public float value; }
 
-	public class Image : Component
-	{
-		public Sprite sprite;
-	}
+	public class Image : Component { public Sprite sprite; }
 
-	public class Text : Component
-	{
-		public string text;
-	}
+	public class Text : Component { public string text; }
 }
 
 namespace UnityEngine.Advertisements
