@@ -136,8 +136,14 @@ public static class Program
 		Send("Start");
 		for (string line; (line = Console.ReadLine()) != null;)
 		{
-			if (line.Trim().Length > 0)
+			try
+			{
 				Step(line);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("cannot run that line: " + e.Message);
+			}
 		}
 	}
 }
