@@ -126,14 +126,17 @@ public static class Program
 		Console.WriteLine("active: " + string.Join(" ", GameObject.scene.Where(g => g.activeSelf).Reverse()));
 	}
 
-	static void Main(string[] args)
+	public static void Load(Action build)
 	{
-		if (args.FirstOrDefault() == "tutorial")
-			Tutorial();
-		else
-			Menu();
+		GameObject.scene.Clear();
+		build();
 		Send("Awake");
 		Send("Start");
+	}
+
+	static void Main(string[] args)
+	{
+		Load(args.FirstOrDefault() == "tutorial" ? Tutorial : Menu);
 		for (string line; (line = Console.ReadLine()) != null;)
 		{
 			try

@@ -22,10 +22,7 @@ public class SceneTests
 
 	static T Load<T>(Action build, string holder)
 	{
-		GameObject.scene.Clear();
-		build();
-		Program.Send("Awake");
-		Program.Send("Start");
+		Program.Load(build);
 		return Program.Named(holder).GetComponent<T>();
 	}
 
