@@ -31,8 +31,8 @@ public class FPSInputController : MonoBehaviour
 		gui_script = GameObject.FindGameObjectWithTag("ingamegui").GetComponent<InGameGUI>();
 		store_script = GameObject.FindGameObjectWithTag("ingamegui").GetComponent<store>();
 		// Scale from the 1280x800 layout; 1920x1200 gives rx = ry = 1.5.
-		rx = (float) Screen.width / native_width;
-		ry = (float) Screen.height / native_height;
+		rx = Screen.width / native_width;
+		ry = Screen.height / native_height;
 
 	}
 
