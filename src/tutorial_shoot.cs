@@ -23,13 +23,11 @@ public class tutorial_shoot : MonoBehaviour {
 			int layerMask = 1 << 8;
 			// Inverted so the ray hits every layer except 8.
 			layerMask = ~layerMask;
-			Vector3 hitPoint = Vector3.zero;
 			Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width/2, Screen.height/2,0.0f));
 			RaycastHit raycastHit;
 			GameObject hitTarget;
 			if (Physics.Raycast (ray.origin, ray.direction * 2000f, out raycastHit, 2000, layerMask))
 			{
-				hitPoint = raycastHit.point;
 				hitTarget = raycastHit.transform.gameObject;
 			}else
 			{

@@ -114,7 +114,6 @@ namespace UnityEngine
 				if (collider != null && g.activeInHierarchy && (layerMask & 1 << g.layer) != 0 && collider.bounds.IntersectRay(ray, out float distance) && distance <= maxDistance)
 				{
 					maxDistance = distance;
-					hitInfo.point = ray.origin + ray.direction * distance;
 					hitInfo.transform = g.transform;
 					hit = true;
 				}
@@ -134,11 +133,9 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero => default;
 		public float this[int i] => i == 0 ? x : i == 1 ? y : z;
 		public Vector3 normalized => this * (1 / (float)Math.Sqrt(x * x + y * y + z * z));
 
-		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 	}
 
@@ -181,7 +178,6 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Vector3 point;
 		public Transform transform;
 	}
 
