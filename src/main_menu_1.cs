@@ -115,18 +115,18 @@ public class main_menu_1  : MonoBehaviour
 
 	public void show_pop_up()
 	{
-		this.rate_us_panel.SetActive(true);
+		rate_us_panel.SetActive(true);
 	}
 
-	public void yes_or_no(int temp)
+	public void yes_or_no(int answer)
 	{
-		if(temp==1)
+		if(answer==1)
 		{
 			want_to_rate.SetActive(false);
 			PlayerPrefs.SetInt("yes_no_rate_us",1);
 			show_pop_up();
 		}
-		else if(temp==0)
+		else if(answer==0)
 		{
 			want_to_rate.SetActive(false);
 			PlayerPrefs.SetInt("yes_no_rate_us",0);
@@ -193,9 +193,9 @@ public class main_menu_1  : MonoBehaviour
 		Camera.main.SendMessage("Click");
 	}
 
-	public void mission_btn_pressed(int mission_no1)
+	public void mission_btn_pressed(int mission_no_pressed)
 	{
-		mission_no = mission_no1;
+		mission_no = mission_no_pressed;
 		level_selection_panel.SetActive(true);
 		Camera.main.SendMessage("Click");
 	}
